@@ -39,12 +39,14 @@ namespace MibeRio
 
         private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            // ShowInTaskbar makes the window's handle again; Mono loses the window when that
+            // happens to a shown form, so it is set while the form is still hidden.
+            this.ShowInTaskbar = true;
             // The form was hidden when minimized, so it must be shown before its state is
             // restored.
             this.Show();
             notifyIcon1.Visible = false;
             this.WindowState = FormWindowState.Normal;
-            this.ShowInTaskbar = true;
             
         }
 
@@ -97,15 +99,6 @@ namespace MibeRio
                 this.Close();
             }
             
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -71,7 +71,7 @@ namespace MibeRio
         string onlineQueryStatus = "no";
 
         /// <summary>
-        /// Sends one ping to a randomly chosen public DNS address and counts only a Success reply
+        /// Sends one ping to a randomly chosen address of the PingHosts setting and counts only a Success reply
         /// as online. Any exception also counts as offline. Ping.Send is synchronous and blocks the
         /// calling thread until the reply or the timeout.
         /// </summary>
@@ -79,7 +79,7 @@ namespace MibeRio
         {
             try
             {
-                string[] urls = new[] { "1.1.1.1", "1.0.0.1", "8.8.8.8", "8.8.4.4" };
+                string[] urls = Properties.Settings.Default.PingHosts.Split(',');
                 Random rnd = new Random();
                 string googleIP = urls[rnd.Next(urls.Length)];
 
