@@ -618,7 +618,7 @@ namespace MibeRio
 
                                 if (onlineQueryStatus == "yes")
                                 {
-                                    sync.SP_SyncUpdateStateAccountantBoxes_TB(SyncDataGridView.Rows[i].Cells[0].Value.ToString(), true, false);
+                                    sync.SyncUpdateStateAccountantBoxesTransfer_TB(SyncDataGridView.Rows[i].Cells[0].Value.ToString(), true, false);
                                 }
 
                                 pictureBox3.Visible = false;
@@ -662,7 +662,7 @@ namespace MibeRio
 
                                 if(onlineQueryStatus == "yes")
                                 {
-                                    sync.SP_SyncUpdateStateAccountantBoxes_TB(SyncDataGridView.Rows[i].Cells[0].Value.ToString(),true,false);
+                                    sync.SyncUpdateStateAccountantBoxesTransfer_TB(SyncDataGridView.Rows[i].Cells[0].Value.ToString(),true,false);
                                 }
 
                                 pictureBox3.Visible = false;
@@ -708,7 +708,7 @@ namespace MibeRio
 
                                 if (onlineQueryStatus == "yes")
                                 {
-                                    sync.SP_SyncUpdateStateAccountantBoxes_TB(SyncDataGridView.Rows[i].Cells[0].Value.ToString(), true, false);
+                                    sync.SyncUpdateStateAccountantBoxesTransfer_TB(SyncDataGridView.Rows[i].Cells[0].Value.ToString(), true, false);
                                 }
 
                                 pictureBox3.Visible = false;
@@ -2902,7 +2902,7 @@ namespace MibeRio
                                     SyncDataGridView.Rows[i].Cells[5].Value.ToString(),
                                     SyncDataGridView.Rows[i].Cells[6].Value.ToString(),
                                     SyncDataGridView.Rows[i].Cells[7].Value.ToString(),
-                                    SyncDataGridView.Rows[i].Cells[7].Value.ToString());
+                                    SyncDataGridView.Rows[i].Cells[8].Value.ToString());
 
                                 // 1.5 s per login row.
                                 await Task.Delay(1500);
@@ -2942,7 +2942,7 @@ namespace MibeRio
                                     SyncDataGridView.Rows[i].Cells[5].Value.ToString(),
                                     SyncDataGridView.Rows[i].Cells[6].Value.ToString(),
                                     SyncDataGridView.Rows[i].Cells[7].Value.ToString(),
-                                    SyncDataGridView.Rows[i].Cells[7].Value.ToString());
+                                    SyncDataGridView.Rows[i].Cells[8].Value.ToString());
 
                                 // Per-row wait.
                                 await Task.Delay(1500);
@@ -2984,7 +2984,7 @@ namespace MibeRio
                                     SyncDataGridView.Rows[i].Cells[5].Value.ToString(),
                                     SyncDataGridView.Rows[i].Cells[6].Value.ToString(),
                                     SyncDataGridView.Rows[i].Cells[7].Value.ToString(),
-                                    SyncDataGridView.Rows[i].Cells[7].Value.ToString());
+                                    SyncDataGridView.Rows[i].Cells[8].Value.ToString());
 
                                 // Per-row wait for login updates.
                                 await Task.Delay(1500);

@@ -322,6 +322,7 @@ namespace MibeRio
             // 
             // SyncDataGridView
             // 
+            this.SyncDataGridView.AllowUserToAddRows = false;
             this.SyncDataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.SyncDataGridView.Location = new System.Drawing.Point(177, 12);
             this.SyncDataGridView.Margin = new System.Windows.Forms.Padding(2);
@@ -646,6 +647,7 @@ namespace MibeRio
             // 
             // timer1
             // 
+            this.timer1.Enabled = true;
             this.timer1.Interval = 10000;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 

@@ -1,0 +1,26 @@
+using System.IO;
+using Xunit;
+
+namespace MibeRio.Tests
+{
+    public class ConnectionTests
+    {
+        [Fact]
+        public void TestConnectionReachesMySqlThroughTheTunnelAndReportsSshErrors()
+        {
+            Properties.Settings.Default.Reset();
+            File.Delete("log.txt");
+            using (var app = new App().Restore())
+            {
+                Online.EnterSyncSettings(app);
+                app.Click("SyncTestConnection_BTN");
+                App.WaitFor(() => app.Text("CurentStatus_TXT").Contains("Connected to online server"), 120);
+
+                app.Type("syncSshPassword_TXT", "wrong");
+                app.Click("SyncTestConnection_BTN");
+                App.WaitFor(() => app.Text("ErrorStatus_TXT").Contains("SSH Error"), 120);
+                Assert.Contains("SSH Error", File.ReadAllText("log.txt"));
+            }
+        }
+    }
+}
