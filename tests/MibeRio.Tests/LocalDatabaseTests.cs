@@ -63,24 +63,25 @@ namespace MibeRio.Tests
         public void ResyncAllTablesClearsBothFlagsInEveryTableOnlyAfterAYes()
         {
             Properties.Settings.Default.Reset();
+            var keys = Local.SyncedTables.ToDictionary(t => t, t => Local.Query("SELECT * FROM " + t + " WHERE 1 = 0").Columns[0].ColumnName);
             foreach (string table in Local.SyncedTables)
             {
-                string key = Local.Query("SELECT * FROM " + table + " WHERE 1 = 0").Columns[0].ColumnName;
-                Local.Exec("DELETE FROM " + table + " WHERE " + key + " = 'resync1'");
-                Local.Exec("INSERT INTO " + table + " (" + key + ", synced, resync) VALUES ('resync1', 1, 1)");
+                Local.Exec("DELETE FROM " + table + " WHERE " + keys[table] + " = 'resync1'");
+                Local.Exec("INSERT INTO " + table + " (" + keys[table] + ", synced, resync) VALUES ('resync1', 1, 1)");
             }
-            string flags = string.Join(" UNION ALL ", Local.SyncedTables.Select(t => "SELECT synced, resync FROM " + t + " WHERE 1 = 1"));
+            int Count(string flags) => Local.Query(string.Join(" UNION ALL ", Local.SyncedTables.Select(t =>
+                "SELECT synced FROM " + t + " WHERE " + keys[t] + " = 'resync1' AND " + flags))).Rows.Count;
             using (var app = new App().Restore())
             {
                 Local.SaveAsLocalServer(app);
                 app.Click("ResyncAllTables_BTN");
                 app.Answer(DialogResult.No);
-                Assert.Equal(Local.SyncedTables.Length, Local.Query(flags.Replace("1 = 1", "synced = 1 AND resync = 1 AND 1 = 1")).Rows.Count);
+                Assert.Equal(Local.SyncedTables.Length, Count("synced = 1 AND resync = 1"));
 
                 app.Click("ResyncAllTables_BTN");
                 app.Answer(DialogResult.Yes);
                 app.Answer(DialogResult.OK);
-                Assert.Equal(0, Local.Query(flags.Replace("1 = 1", "(synced = 1 OR resync = 1)")).Rows.Count);
+                Assert.Equal(0, Count("(synced = 1 OR resync = 1)"));
             }
         }
     }
