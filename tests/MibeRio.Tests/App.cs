@@ -88,7 +88,6 @@ namespace MibeRio.Tests
         /// <summary>Waits for a message box and presses its button with the given result.</summary>
         public void Answer(DialogResult result)
         {
-
             Button button = WaitFor(() => Application.OpenForms.Cast<Form>().Where(f => f.Text != null && !(f is Form1))
                 .SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == result.ToString()), 60);
             context.Post(_ => button.PerformClick(), null);
