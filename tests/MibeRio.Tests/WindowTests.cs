@@ -14,8 +14,9 @@ namespace MibeRio.Tests
             {
                 // Under Mono the hidden window gets one more Resize, as Normal, which hides the
                 // tray icon again, and without a window manager a shown window cannot be
-                // minimised; the window itself starts hidden.
+                // minimised; the window itself starts hidden, with an icon for the tray to show.
                 Assert.False(app.Ui(() => app.Form.Visible));
+                Assert.NotNull(app.Ui(() => app.Get<NotifyIcon>("notifyIcon1").Icon));
 
                 app.Restore();
                 App.WaitFor(() => app.Ui(() => app.Form.IsHandleCreated && app.Form.Visible), 10);
