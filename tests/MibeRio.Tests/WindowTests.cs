@@ -22,6 +22,17 @@ namespace MibeRio.Tests
                 App.WaitFor(() => app.Ui(() => app.Form.IsHandleCreated && app.Form.Visible), 10);
                 Assert.False(app.Ui(() => app.Get<NotifyIcon>("notifyIcon1").Visible));
 
+                // The local server's boxes and buttons and the unlock stand free of the sync group.
+                Panel panel = app.Get<Panel>("Sync_PNL");
+                foreach (string name in new[] { "ServerIP_TXT", "ServerUserName_TXT", "ServerUserPass_TXT", "label1", "label2",
+                    "DatabaseName_TXT", "label3", "domain_TXT", "label5", "LocalServerSettingsSave_BTN", "SyncTestConnection_BTN",
+                    "ResyncAllTables_BTN", "StopSyncService_BTN", "RunSyncService_BTN", "textBox14", "button2" })
+                {
+                    Control control = app.Get<Control>(name);
+                    System.Drawing.Rectangle bounds = app.Ui(() => control.Bounds);
+                    Assert.Equal(name, app.Ui(() => panel.GetChildAtPoint(new System.Drawing.Point(
+                        bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2))?.Name));
+                }
             }
         }
 
