@@ -85,6 +85,7 @@ namespace MibeRio
              
                     this.ErrorStatus_TXT.AppendText("No internet connection   ---   " + System.DateTime.Now.ToString() + Environment.NewLine);
 
+                    pictureBox2.Visible = false;
                     return;
 
                 }
@@ -99,6 +100,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     // The MySQL connection below goes through the forwarded port, so Connect and
                     // portForward.Start must both finish before conn.Open.
                     client.Connect();
@@ -278,6 +280,7 @@ namespace MibeRio
                     this.ErrorStatus_TXT.AppendText("No internet connection   ---   " + System.DateTime.Now.ToString() + Environment.NewLine);
 
 
+                    pictureBox2.Visible = false;
                     return;
                 }
 
@@ -290,6 +293,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
                     // Create the port forward object
                     var portForward = new ForwardedPortLocal("127.0.0.34", (uint)localPort, remoteHost, (uint)remotePort);
@@ -401,6 +405,7 @@ namespace MibeRio
 
                     this.ErrorStatus_TXT.AppendText("No internet connection   ---   " + System.DateTime.Now.ToString() + Environment.NewLine);
 
+                    pictureBox2.Visible = false;
                     return;
 
                 }
@@ -413,6 +418,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
                     // Create the port forward object
                     var portForward = new ForwardedPortLocal("127.0.0.33", (uint)localPort, remoteHost, (uint)remotePort);
@@ -517,6 +523,7 @@ namespace MibeRio
                     this.ErrorStatus_TXT.AppendText("No internet connection   ---   " + System.DateTime.Now.ToString() + Environment.NewLine);
 
 
+                    pictureBox2.Visible = false;
                     return;
                 }
 
@@ -528,6 +535,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
                     // Create the port forward object
                     var portForward = new ForwardedPortLocal("127.0.0.32", (uint)localPort, remoteHost, (uint)remotePort);

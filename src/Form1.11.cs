@@ -20,6 +20,8 @@ namespace MibeRio
                 {
                     //Success STATE
                     pictureBox1.Visible = true;
+                    try
+                    {
 
                     //Check for connection first
                     await OnlineTestConnection();
@@ -27,7 +29,8 @@ namespace MibeRio
                     // pictureBox1 is the only guard against overlapping ticks. Every await below
                     // lets the form keep handling messages, so the timer goes on firing while this
                     // tick is still running. Those later ticks return at once because pictureBox1
-                    // is already visible, and it is hidden again only after the last table. This
+                    // is already visible, and it is hidden again after the last table, or after a
+                    // step of the tick throws, so that the next tick runs again. This
                     // method only reads internetStatus and never assigns it, so after the
                     // connection test its value holds for every pass. Even with nothing pending,
                     // the tick waits at least 34.5 s: 23 third passes, each with a 1.5 s wait
@@ -283,25 +286,26 @@ namespace MibeRio
                                     // to the next row, whether the image file does not exist, the
                                     // domain is wrong or the server refuses. Nothing records which
                                     // images did not go up.
-                                    WebClient client1 = new WebClient();
+                                    using (WebClient client1 = new WebClient())
+                                    {
                                     // The image name is "p", then cell 0, then ".jpg", so a
                                     // product whose cell 0 reads 17 maps to p17.jpg. Nothing
                                     // checks that the file exists first. A file that does not
-                                    // exist makes UploadFile throw, and the catch below absorbs
+                                    // exist makes the upload throw, and the catch below absorbs
                                     // it.
                                     String myFile = FilePath + "p" + SyncDataGridView.Rows[i].Cells[0].Value.ToString() + ".jpg";
                                     // DefaultCredentials are the Windows credentials of the user
                                     // running the process. They are only offered when the server
                                     // asks for Windows authentication.
                                     client1.Credentials = CredentialCache.DefaultCredentials;
-                                    // UploadFile is synchronous, so the UI thread stays inside
-                                    // this call until the file is sent or the request fails. With
+                                    // The upload is awaited, so the UI thread keeps handling
+                                    // messages until the file is sent or the request fails. With
                                     // "POST" the file goes up as a multipart form body in a field
                                     // named "file". The host is taken from domain_TXT.Text as it
                                     // stands. The upload runs whether or not the record send above
                                     // returned "yes".
-                                    client1.UploadFile("https://" + domain_TXT.Text + "/public/images/upload.php", "POST", myFile);
-                                    client1.Dispose();
+                                    await client1.UploadFileTaskAsync("https://" + domain_TXT.Text + "/public/images/upload.php", "POST", myFile);
+                                    }
                                 }
                                 catch (Exception)
                                 {
@@ -373,14 +377,15 @@ namespace MibeRio
                                     // folder, then Images.
                                     String FilePath = Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location) + "\\..\\..\\Images\\";
 
-                                    WebClient client1 = new WebClient();
+                                    using (WebClient client1 = new WebClient())
+                                    {
                                     // Same naming as above: "p", then cell 0, then ".jpg".
                                     String myFile = FilePath + "p" + SyncDataGridView.Rows[i].Cells[0].Value.ToString() + ".jpg";
                                     client1.Credentials = CredentialCache.DefaultCredentials;
                                     // A product returned by more than one of the three queries has
                                     // its image uploaded once per pass.
-                                    client1.UploadFile("https://" + domain_TXT.Text + "/public/images/upload.php", "POST", myFile);
-                                    client1.Dispose();
+                                    await client1.UploadFileTaskAsync("https://" + domain_TXT.Text + "/public/images/upload.php", "POST", myFile);
+                                    }
                                 }
                                 catch (Exception)
                                 {
@@ -451,12 +456,13 @@ namespace MibeRio
                                     // The third copy of the path rule; all three product passes
                                     // read images from the same folder.
                                     String FilePath = Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location) + "\\..\\..\\Images\\";
-                                    WebClient client1 = new WebClient();
+                                    using (WebClient client1 = new WebClient())
+                                    {
                                     String myFile = FilePath + "p" + SyncDataGridView.Rows[i].Cells[0].Value.ToString() + ".jpg";
                                     client1.Credentials = CredentialCache.DefaultCredentials;
                                     // Runs for every update row as well, whatever the flag says.
-                                    client1.UploadFile("https://" + domain_TXT.Text + "/public/images/upload.php", "POST", myFile);
-                                    client1.Dispose();
+                                    await client1.UploadFileTaskAsync("https://" + domain_TXT.Text + "/public/images/upload.php", "POST", myFile);
+                                    }
                                 }
                                 catch (Exception)
                                 {
@@ -3864,6 +3870,14 @@ namespace MibeRio
                         // Leaves the grid empty of columns at the end of the tick. The next tick
                         // starts by setting a new DataSource.
                         SyncDataGridView.Columns.Clear();
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        // The row in progress is given up, so closing no longer waits for it.
+                        pictureBox3.Visible = false;
+                        File.AppendAllText("log.txt", $"General Error: {ex.Message} --- {DateTime.Now}\n");
+                        ErrorStatus_TXT.AppendText($"General Error: {ex.Message} --- {DateTime.Now}\n" + Environment.NewLine);
                     }
 
                     //Success STATE

@@ -85,15 +85,12 @@ namespace MibeRio
                 // Cancel is set before the first await, so it takes effect for this close attempt
                 // even though the handler is async.
                 e.Cancel = true;
-                // Polls once a second on a worker thread, so the UI keeps handling messages while
-                // it waits.
-                await Task.Run(() =>
+                // Polls once a second on the UI thread, which keeps handling messages between the
+                // polls.
+                while (pictureBox3.Visible)
                 {
-                    while (pictureBox3.Visible)
-                    {
-                        System.Threading.Thread.Sleep(1000);
-                    }
-                });
+                    await Task.Delay(1000);
+                }
                 // This runs the handler again; with pictureBox3 now hidden it no longer cancels,
                 // so the form closes.
                 this.Close();

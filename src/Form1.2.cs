@@ -71,6 +71,7 @@ namespace MibeRio
                     // working directory. AppendAllText creates the file if it does not exist.
                     File.AppendAllText("log.txt", "No internet connection   ---   " + DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return; // Exit the method if no internet connection after max retries
                 }
                 await Task.Delay(maxTimeOutDelay); // Wait before retrying
@@ -82,6 +83,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
                     // Each sync method listens on its own loopback address with the same local
                     // port (.4 here, .5, .6 and .7 in the others). This way two of them running at
@@ -242,6 +244,7 @@ namespace MibeRio
                 {
                     File.AppendAllText("log.txt", "No internet connection   ---   " + DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return; // Exit the method if no internet connection after max retries
                 }
                 await Task.Delay(maxTimeOutDelay); // Wait before retrying
@@ -253,6 +256,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
                     // Uses 127.0.0.5. The connection string below must use the same address, and
                     // it must stay different from the addresses the other sync methods bind.
@@ -390,6 +394,7 @@ namespace MibeRio
                 {
                     File.AppendAllText("log.txt", "No internet connection   ---   " + DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return; // Exit the method if no internet connection after max retries
                 }
                 await Task.Delay(maxTimeOutDelay); // Wait before retrying
@@ -401,6 +406,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
                     var portForward = new ForwardedPortLocal("127.0.0.6", (uint)localPort, remoteHost, (uint)remotePort);
                     client.AddForwardedPort(portForward);
@@ -500,6 +506,7 @@ namespace MibeRio
                 {
                     File.AppendAllText("log.txt", "No internet connection   ---   " + DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return; // Exit the method if no internet connection after max retries
                 }
                 await Task.Delay(maxTimeOutDelay); // Wait before retrying
@@ -511,6 +518,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
                     var portForward = new ForwardedPortLocal("127.0.0.7", (uint)localPort, remoteHost, (uint)remotePort);
                     client.AddForwardedPort(portForward);

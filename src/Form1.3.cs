@@ -67,6 +67,7 @@ namespace MibeRio
                     // errors below replace the text of CurentStatus_TXT. The screen keeps only the
                     // latest connection error; the log keeps all of them.
                     ErrorStatus_TXT.AppendText("No internet connection" + "   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return; // Exit the method if the connection fails after max retries
                 }
                 await Task.Delay(maxTimeOutDelay);
@@ -75,6 +76,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     // The client must be connected before the forward is added and started. The
                     // forward must be running before conn.Open, because the database connection
                     // goes to the local end of the tunnel.
@@ -209,6 +211,7 @@ namespace MibeRio
                 {
                     System.IO.File.AppendAllText("log.txt", "No internet connection" + "   ---   " + DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection" + "   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return; // Exit the method if the connection fails after max retries
                 }
                 await Task.Delay(maxTimeOutDelay);
@@ -218,6 +221,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
                     var portForward = new ForwardedPortLocal("127.0.0.9", (uint)localPort, remoteHost, (uint)remotePort);
                     client.AddForwardedPort(portForward);
@@ -326,6 +330,7 @@ namespace MibeRio
                 {
                     System.IO.File.AppendAllText("log.txt", "No internet connection" + "   ---   " + DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection" + "   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
                 await Task.Delay(maxTimeOutDelay);
@@ -334,6 +339,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
                     var portForward = new ForwardedPortLocal("127.0.0.10", (uint)localPort, remoteHost, (uint)remotePort);
                     client.AddForwardedPort(portForward);
@@ -456,6 +462,7 @@ namespace MibeRio
                 {
                     System.IO.File.AppendAllText("log.txt", "No internet connection" + "   ---   " + DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection" + "   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
                 await Task.Delay(maxTimeOutDelay);
@@ -465,6 +472,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
                     var portForward = new ForwardedPortLocal("127.0.0.11", (uint)localPort, remoteHost, (uint)remotePort);
                     client.AddForwardedPort(portForward);
@@ -562,6 +570,7 @@ namespace MibeRio
                 {
                     System.IO.File.AppendAllText("log.txt", "No internet connection" + "   ---   " + DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection" + "   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
                 await Task.Delay(maxTimeOutDelay);
@@ -570,6 +579,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
                     var portForward = new ForwardedPortLocal("127.0.0.12", (uint)localPort, remoteHost, (uint)remotePort);
                     client.AddForwardedPort(portForward);

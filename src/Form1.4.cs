@@ -70,6 +70,7 @@ namespace MibeRio
                     // Environment.NewLine.
                     File.AppendAllText("log.txt", tempText);
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
 
@@ -84,6 +85,7 @@ namespace MibeRio
                 // ErrorStatus_TXT instead.
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     // Connect to the SSH server
                     client.Connect();
 
@@ -228,6 +230,7 @@ namespace MibeRio
                     string tempText = "No internet connection   ---   " + DateTime.Now.ToString() + "\n";
                     File.AppendAllText("log.txt", tempText);
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
 
@@ -241,6 +244,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     // Connect to the SSH server
                     client.Connect();
 
@@ -363,6 +367,7 @@ namespace MibeRio
                     string tempText = "No internet connection   ---   " + DateTime.Now.ToString() + "\n";
                     File.AppendAllText("log.txt", tempText);
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
 
@@ -374,6 +379,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     // Connect to the SSH server
                     client.Connect();
 

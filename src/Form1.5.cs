@@ -71,6 +71,7 @@ namespace MibeRio
                         // Environment.NewLine, which a multiline TextBox needs to break the line.
                         File.AppendAllText("log.txt", "No internet connection   ---   " + DateTime.Now + "\n");
                         ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now + Environment.NewLine);
+                        pictureBox2.Visible = false;
                         return;
                     }
                     // The delay is awaited, so the UI thread keeps handling input between checks.
@@ -82,6 +83,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     // The SSH connection and the forward must be up before MySqlConnection opens.
                     // Until the local end is listening, the connection string points at nothing.
                     client.Connect();
@@ -276,6 +278,7 @@ namespace MibeRio
                         File.AppendAllText("log.txt", "No internet connection   ---   " + DateTime.Now + "\n");
                         ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now + Environment.NewLine);
 
+                        pictureBox2.Visible = false;
                         return;
                     }
                     await System.Threading.Tasks.Task.Delay(maxTimeOutDelay);
@@ -287,6 +290,7 @@ namespace MibeRio
                 try
                 {
 
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
 
                     ForwardedPortLocal portForward = new ForwardedPortLocal("127.0.0.17", (uint)localPort, remoteHost, (uint)remotePort);
@@ -401,6 +405,7 @@ namespace MibeRio
                         File.AppendAllText("log.txt", "No internet connection   ---   " + DateTime.Now + "\n");
                         ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now + Environment.NewLine);
 
+                        pictureBox2.Visible = false;
                         return;
                     }
                     await System.Threading.Tasks.Task.Delay(maxTimeOutDelay);
@@ -412,6 +417,7 @@ namespace MibeRio
                 try
                 {
 
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
 
 
@@ -523,6 +529,7 @@ namespace MibeRio
                         File.AppendAllText("log.txt", "No internet connection   ---   " + DateTime.Now + "\n");
                         ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now + Environment.NewLine);
 
+                        pictureBox2.Visible = false;
                         return;
                     }
                     await System.Threading.Tasks.Task.Delay(maxTimeOutDelay);
@@ -534,6 +541,7 @@ namespace MibeRio
                 try
                 {
 
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
 
 

@@ -67,6 +67,7 @@ namespace MibeRio
                     System.IO.File.AppendAllText("log.txt", "No internet connection   ---   " + System.DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + System.DateTime.Now.ToString() + Environment.NewLine);
 
+                    pictureBox2.Visible = false;
                     return; // Stop if no more retries
                 }
 
@@ -80,6 +81,7 @@ namespace MibeRio
 
 
 
+                    client.HostKeyReceived += CheckSshHostKey;
                     // The client must be connected before the forwarded port is added and started;
                     // SSH.NET refuses to start a port whose client is not connected.
                     client.Connect();
@@ -285,6 +287,7 @@ namespace MibeRio
                     System.IO.File.AppendAllText("log.txt", "No internet connection   ---   " + System.DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + System.DateTime.Now.ToString() + Environment.NewLine);
 
+                    pictureBox2.Visible = false;
                     return; // Stop if no more retries
                 }
 
@@ -298,6 +301,7 @@ namespace MibeRio
 
 
 
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
 
                     var portForward = new ForwardedPortLocal("127.0.0.20", (uint)localPort, remoteHost, (uint)remotePort);
@@ -434,6 +438,7 @@ namespace MibeRio
                     System.IO.File.AppendAllText("log.txt", "No internet connection   ---   " + System.DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + System.DateTime.Now.ToString() + Environment.NewLine);
 
+                    pictureBox2.Visible = false;
                     return; // Stop if no more retries
                 }
 
@@ -447,6 +452,7 @@ namespace MibeRio
 
 
 
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
 
                     // The Server in the connection string below must name this same address, or

@@ -68,6 +68,7 @@ namespace MibeRio
 
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
 
+                    pictureBox2.Visible = false;
                     return; // Exit the method if the retries have reached the limit
                 }
 
@@ -80,6 +81,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     // Connect to the SSH server
                     client.Connect();
 
@@ -291,6 +293,7 @@ namespace MibeRio
 
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
 
+                    pictureBox2.Visible = false;
                     return; // Exit the method if the retries have reached the limit
                 }
 
@@ -302,6 +305,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     // Connect to the SSH server
                     client.Connect();
 

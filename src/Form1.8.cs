@@ -73,6 +73,7 @@ namespace MibeRio
                 {
                     File.AppendAllText("log.txt", "No internet connection   ---   " + DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
                 await Task.Delay(maxTimeOutDelay);
@@ -87,6 +88,7 @@ namespace MibeRio
                 // was written.
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
 
                     // Each sync method binds its tunnel to its own loopback address (.24 to .27)
@@ -252,6 +254,7 @@ namespace MibeRio
                 {
                     File.AppendAllText("log.txt", "No internet connection   ---   " + DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
                 await Task.Delay(maxTimeOutDelay);
@@ -263,6 +266,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
 
                     var portForward = new ForwardedPortLocal("127.0.0.25", (uint)localPort, remoteHost, (uint)remotePort);
@@ -391,6 +395,7 @@ namespace MibeRio
                 {
                     File.AppendAllText("log.txt", "No internet connection   ---   " + DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
                 await Task.Delay(maxTimeOutDelay);
@@ -402,6 +407,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
 
                     var portForward = new ForwardedPortLocal("127.0.0.26", (uint)localPort, remoteHost, (uint)remotePort);
@@ -497,6 +503,7 @@ namespace MibeRio
                 {
                     File.AppendAllText("log.txt", "No internet connection   ---   " + DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
                 await Task.Delay(maxTimeOutDelay);
@@ -508,6 +515,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
 
                     var portForward = new ForwardedPortLocal("127.0.0.27", (uint)localPort, remoteHost, (uint)remotePort);

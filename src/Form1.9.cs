@@ -74,6 +74,7 @@ namespace MibeRio
                     // working directory. Lines end with "\n" only.
                     File.AppendAllText("log.txt", "No internet connection" + "   ---   " + System.DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection" + "   ---   " + System.DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     // This returns before any tunnel is opened and leaves onlineQueryStatus as it
                     // was.
                     return;
@@ -89,6 +90,7 @@ namespace MibeRio
                 // goes to the status box and log.txt, and the task still completes normally.
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
 
                     // Establish port forwarding
@@ -214,6 +216,7 @@ namespace MibeRio
                 {
                     File.AppendAllText("log.txt", "No internet connection" + "   ---   " + System.DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection" + "   ---   " + System.DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
 
@@ -225,6 +228,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
 
                     // Establish port forwarding
@@ -340,6 +344,7 @@ namespace MibeRio
                 {
                     File.AppendAllText("log.txt", "No internet connection" + "   ---   " + System.DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection" + "   ---   " + System.DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
 
@@ -351,6 +356,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
 
                     // Establish port forwarding
@@ -468,6 +474,7 @@ namespace MibeRio
                 {
                     File.AppendAllText("log.txt", "No internet connection" + "   ---   " + System.DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection" + "   ---   " + System.DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
 
@@ -479,6 +486,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
 
                     // Establish port forwarding
@@ -586,6 +594,7 @@ namespace MibeRio
                 {
                     File.AppendAllText("log.txt", "No internet connection" + "   ---   " + System.DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection" + "   ---   " + System.DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
 
@@ -597,6 +606,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
 
                     // Establish port forwarding

@@ -83,8 +83,11 @@ namespace MibeRio
                 Random rnd = new Random();
                 string googleIP = urls[rnd.Next(urls.Length)];
 
-                var ping = new System.Net.NetworkInformation.Ping();
-                var reply = ping.Send(googleIP);
+                System.Net.NetworkInformation.PingReply reply;
+                using (var ping = new System.Net.NetworkInformation.Ping())
+                {
+                    reply = ping.Send(googleIP);
+                }
 
                 if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
                 {
@@ -102,6 +105,16 @@ namespace MibeRio
                 internetStatus = "no";
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Trusts an SSH server only when its host key's SHA256 fingerprint, written as
+        /// ssh-keygen -l prints it, is the SshHostKeyFingerprint setting; any other key ends the
+        /// connection before the login is sent.
+        /// </summary>
+        internal static void CheckSshHostKey(object sender, Renci.SshNet.Common.HostKeyEventArgs e)
+        {
+            e.CanTrust = "SHA256:" + e.FingerPrintSHA256 == Properties.Settings.Default.SshHostKeyFingerprint;
         }
 
         /// <summary>
@@ -126,6 +139,7 @@ namespace MibeRio
                 {
                     System.IO.File.AppendAllText("log.txt", "No internet connection   ---   " + System.DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + System.DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
                 await System.Threading.Tasks.Task.Delay(maxTimeOutDelay);
@@ -161,6 +175,7 @@ namespace MibeRio
 
                 using (SshClient client = new SshClient(sshHost, sshPort, sshUsername, sshPassword))
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     // Connect and Start run on the thread pool so the form stays responsive while
                     // the SSH handshake runs.
                     await System.Threading.Tasks.Task.Run(() => client.Connect());
@@ -259,6 +274,7 @@ namespace MibeRio
                 {
                     System.IO.File.AppendAllText("log.txt", "No internet connection   ---   " + System.DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + System.DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
                 await System.Threading.Tasks.Task.Delay(maxTimeOutDelay);
@@ -268,6 +284,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     // Unlike OnlineTestConnection, Connect and Start run on the calling thread.
                     client.Connect();
 
@@ -387,6 +404,7 @@ namespace MibeRio
                 {
                     System.IO.File.AppendAllText("log.txt", "No internet connection   ---   " + System.DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + System.DateTime.Now.ToString() + Environment.NewLine);
+                    pictureBox2.Visible = false;
                     return;
                 }
                 await System.Threading.Tasks.Task.Delay(maxTimeOutDelay);
@@ -396,6 +414,7 @@ namespace MibeRio
             {
                 try
                 {
+                    client.HostKeyReceived += CheckSshHostKey;
                     client.Connect();
 
                     var portForward = new ForwardedPortLocal("127.0.0.3", (uint)localPort, remoteHost, (uint)remotePort);

@@ -1325,12 +1325,12 @@ namespace MibeRio.BL
             accessLayer.Open();
             // Stores one downloaded survey answer. Unlike the other writers it takes no flags,
             // only four strings, and every value goes straight to SP_SyncDownloadOpinionAnswers.
-            // online_id, source_url and question_id are each capped at 50 characters.
-            // SqlParameter.Size limits how much of a string is sent, so a longer value reaches the
-            // procedure cut to its first 50 characters.
+            // online_id and question_id are each capped at 50 characters, source_url, a whole
+            // address, at 2048. SqlParameter.Size limits how much of a string is sent, so a longer
+            // value reaches the procedure cut to its first characters.
             SqlParameter[] parmters = {
                    new SqlParameter("@online_id", SqlDbType.NVarChar,50),
-                    new SqlParameter("@source_url", SqlDbType.NVarChar,50),
+                    new SqlParameter("@source_url", SqlDbType.NVarChar,2048),
                      new SqlParameter("@question_id", SqlDbType.NVarChar,50),
                      new SqlParameter("@selected_answer", SqlDbType.NVarChar,250)};
             parmters[0].Value = online_id;

@@ -46,7 +46,16 @@ namespace MibeRio.DAL
             SqlCommand sqlcmd = Command(stored_procedure, param);
             SqlDataAdapter da = new SqlDataAdapter(sqlcmd);
             DataTable dt = new DataTable();
-            da.Fill(dt);
+            try
+            {
+                da.Fill(dt);
+            }
+            catch
+            {
+                // The caller's Close is skipped when the call throws, so it is made here.
+                Close();
+                throw;
+            }
             return dt;
         }
 
@@ -55,7 +64,15 @@ namespace MibeRio.DAL
         /// </summary>
         public void ExecuteCommand(string stored_procedure, SqlParameter[] param)
         {
-            Command(stored_procedure, param).ExecuteNonQuery();
+            try
+            {
+                Command(stored_procedure, param).ExecuteNonQuery();
+            }
+            catch
+            {
+                Close();
+                throw;
+            }
         }
 
         SqlCommand Command(string stored_procedure, SqlParameter[] param)

@@ -1276,14 +1276,14 @@ GO
 -- Survey answers downloaded from the online opinionAnswers_TB.
 CREATE TABLE opinionAnswers_TB (
     online_id NVARCHAR(50) NULL,
-    source_url NVARCHAR(50) NULL,
+    source_url NVARCHAR(2048) NULL,
     question_id NVARCHAR(50) NULL,
     selected_answer NVARCHAR(250) NULL
 );
 GO
 CREATE PROCEDURE SP_SyncDownloadOpinionAnswers
     @online_id NVARCHAR(50),
-    @source_url NVARCHAR(50),
+    @source_url NVARCHAR(2048),
     @question_id NVARCHAR(50),
     @selected_answer NVARCHAR(250)
 AS

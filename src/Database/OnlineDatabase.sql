@@ -534,7 +534,7 @@ CREATE TABLE accountantBoxes_TB (
 -- database and then sets synced = 1.
 CREATE TABLE opinionAnswers_TB (
     online_id INT NOT NULL AUTO_INCREMENT,
-    source_url VARCHAR(50) NULL,
+    source_url VARCHAR(2048) NULL,
     question_id VARCHAR(50) NULL,
     selected_answer VARCHAR(250) NULL,
     synced TINYINT NOT NULL DEFAULT 0,

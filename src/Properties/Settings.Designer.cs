@@ -102,5 +102,14 @@ namespace MibeRio.Properties {
                 return ((string)(this["PingHosts"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string SshHostKeyFingerprint {
+            get {
+                return ((string)(this["SshHostKeyFingerprint"]));
+            }
+        }
     }
 }

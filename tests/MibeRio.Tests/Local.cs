@@ -39,9 +39,9 @@ namespace MibeRio.Tests
         }
 
         /// <summary>Saves the stand-in as the local server through the form, as a user does.</summary>
-        public static void SaveAsLocalServer(App app)
+        public static void SaveAsLocalServer(App app, string server = Server)
         {
-            app.Type("ServerIP_TXT", Server);
+            app.Type("ServerIP_TXT", server);
             app.Type("DatabaseName_TXT", "shop");
             app.Type("ServerUserName_TXT", "sa");
             app.Type("ServerUserPass_TXT", "sales");

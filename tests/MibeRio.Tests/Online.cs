@@ -6,6 +6,9 @@ namespace MibeRio.Tests
     /// <summary>The online database (MariaDB), read and seeded directly, and the form's sync boxes that reach it.</summary>
     static class Online
     {
+        /// <summary>The fingerprint of a host key that the SSH server of .ci/services does not have.</summary>
+        public const string OtherHostKey = "SHA256:AAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAA";
+
         const string Connection = "Server=127.0.0.1;Port=3306;Database=sales_db;User Id=sales_db_user;Password=sales-db-pass;SslMode=None";
 
         public static DataTable Query(string sql)

@@ -13,6 +13,7 @@ namespace MibeRio.Tests
     /// One sync tick of the real program, run by its own timer once the service is started:
     /// rows seeded locally in every synced table, an online row for each update and for a key
     /// the online database must refuse, a product image, and a survey answer waiting online.
+    /// Before it, a tick against a local server that does not answer.
     /// </summary>
     public class SyncTick
     {
@@ -24,6 +25,8 @@ namespace MibeRio.Tests
         public readonly Dictionary<string, string[]> Columns = new Dictionary<string, string[]>();
         public readonly byte[] Image = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 };
         public readonly string Uploads = Path.Combine(Environment.GetEnvironmentVariable("MIBE_RUN") ?? ".", "uploads");
+        public const string SurveyUrl = "https://shop.example/surveys/after-sale/branch-01/till-3?visit=s1";
+        public readonly string FailedTickErrors;
 
         public SyncTick()
         {
@@ -51,7 +54,7 @@ namespace MibeRio.Tests
 
             Local.Exec("DELETE FROM opinionAnswers_TB");
             Online.Exec("DELETE FROM opinionAnswers_TB");
-            Online.Exec("INSERT INTO opinionAnswers_TB (source_url, question_id, selected_answer, synced) VALUES ('shop/s1', 'q1', 'a2', 0), ('shop/s0', 'q0', 'a0', 1)");
+            Online.Exec("INSERT INTO opinionAnswers_TB (source_url, question_id, selected_answer, synced) VALUES ('" + SurveyUrl + "', 'q1', 'a2', 0), ('shop/s0', 'q0', 'a0', 1)");
 
             string images = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + "/../../Images/";
             Directory.CreateDirectory(images);
@@ -63,10 +66,15 @@ namespace MibeRio.Tests
 
             using (var app = new App().Restore())
             {
-                Local.SaveAsLocalServer(app);
+                Local.SaveAsLocalServer(app, "127.0.0.1,1");
                 Online.EnterSyncSettings(app);
                 app.Click("RunSyncService_BTN");
                 app.Answer(DialogResult.OK);
+                App.WaitFor(() => app.Ui(() => app.Get<PictureBox>("pictureBox1").Visible), 60);
+                App.WaitFor(() => app.Ui(() => !app.Get<PictureBox>("pictureBox1").Visible), 120);
+                FailedTickErrors = app.Text("ErrorStatus_TXT");
+
+                Local.SaveAsLocalServer(app);
                 App.WaitFor(() => app.Ui(() => app.Get<PictureBox>("pictureBox1").Visible), 60);
                 App.WaitFor(() => app.Ui(() => !app.Get<PictureBox>("pictureBox1").Visible), 1200);
                 app.Click("StopSyncService_BTN");
@@ -78,7 +86,7 @@ namespace MibeRio.Tests
             "INSERT INTO " + table + " (" + string.Join(", ", Columns[table]) + ") VALUES ('" + key + "', " +
             string.Join(", ", Columns[table].Skip(1).Select(c => "'" + c + "-" + tag + "'")) + ")";
 
-        void Seed(string table, string key, int synced, int resync)
+        public void Seed(string table, string key, int synced, int resync)
         {
             Local.Exec(Insert(table, key, key));
             Local.Exec("UPDATE " + table + " SET synced = " + synced + ", resync = " + resync + " WHERE " + Columns[table][0] + " = '" + key + "'");
@@ -137,10 +145,38 @@ namespace MibeRio.Tests
         public void WaitingSurveyAnswersAreWrittenLocallyAndMarkedOnline()
         {
             DataTable local = Local.Query("SELECT online_id, source_url, question_id, selected_answer FROM opinionAnswers_TB");
-            DataTable online = Online.Query("SELECT online_id, synced FROM opinionAnswers_TB WHERE source_url = 'shop/s1'");
+            DataTable online = Online.Query("SELECT online_id, synced FROM opinionAnswers_TB WHERE source_url = '" + SyncTick.SurveyUrl + "'");
             Assert.Equal(1, local.Rows.Count);
-            Assert.Equal(new object[] { online.Rows[0]["online_id"].ToString(), "shop/s1", "q1", "a2" }, local.Rows[0].ItemArray);
+            Assert.Equal(new object[] { online.Rows[0]["online_id"].ToString(), SyncTick.SurveyUrl, "q1", "a2" }, local.Rows[0].ItemArray);
             Assert.Equal(1, Convert.ToInt32(online.Rows[0]["synced"]));
+        }
+
+        [Fact]
+        public void ATickWhoseLocalDatabaseFailsIsLoggedAndTheNextTickRuns()
+        {
+            Assert.Contains("General Error", tick.FailedTickErrors);
+        }
+
+        [Fact]
+        public void NoRowGoesToAnSshServerWhoseHostKeyIsNotThePinnedOne()
+        {
+            Properties.Settings.Default.Reset();
+            tick.Seed("productsGroup_TB", "k1", 0, 0);
+            using (var app = new App().Restore())
+            {
+                Local.SaveAsLocalServer(app);
+                Online.EnterSyncSettings(app);
+                Properties.Settings.Default["SshHostKeyFingerprint"] = Online.OtherHostKey;
+                app.Click("RunSyncService_BTN");
+                app.Answer(DialogResult.OK);
+                App.WaitFor(() => app.Ui(() => app.Get<PictureBox>("pictureBox1").Visible), 60);
+                App.WaitFor(() => app.Ui(() => !app.Get<PictureBox>("pictureBox1").Visible), 600);
+                app.Click("StopSyncService_BTN");
+                app.Answer(DialogResult.OK);
+            }
+            Properties.Settings.Default.Reload();
+            Assert.Equal(0, tick.OnlineRows("productsGroup_TB", "k1").Rows.Count);
+            Assert.Equal("0 0", tick.Flags("productsGroup_TB", "k1"));
         }
 
         [Fact]

@@ -18,8 +18,11 @@ namespace jalteZa.BL
         {
             try
             {
-                Ping ping = new Ping();
-                PingReply reply = ping.Send("www.google.com"); // Check Google
+                PingReply reply;
+                using (Ping ping = new Ping())
+                {
+                    reply = ping.Send("www.google.com"); // Check Google
+                }
                 if (reply.Status == IPStatus.Success)
                 {
                     return true;
@@ -65,6 +68,7 @@ namespace jalteZa.BL
             {
                 using (SshClient client = new SshClient(sshHost, sshPort, sshUsername, sshPassword))
                 {
+                    client.HostKeyReceived += MibeRio.Form1.CheckSshHostKey;
                     // Connect to SSH within a separate task
                     await Task.Run(() => client.Connect());
 
@@ -115,6 +119,7 @@ namespace jalteZa.BL
             {
                 using (SshClient client = new SshClient(sshHost, sshPort, sshUsername, sshPassword))
                 {
+                    client.HostKeyReceived += MibeRio.Form1.CheckSshHostKey;
                     client.Connect();
                     ForwardedPortLocal portForward = new ForwardedPortLocal("127.0.0.1", localPort, remoteHost, remotePort);
                     client.AddForwardedPort(portForward);
@@ -154,6 +159,7 @@ namespace jalteZa.BL
             {
                 using (SshClient client = new SshClient(sshHost, sshPort, sshUsername, sshPassword))
                 {
+                    client.HostKeyReceived += MibeRio.Form1.CheckSshHostKey;
                     client.Connect();
                     ForwardedPortLocal portForward = new ForwardedPortLocal("127.0.0.1", localPort, remoteHost, remotePort);
                     client.AddForwardedPort(portForward);
