@@ -70,16 +70,21 @@ namespace MibeRio.Tests
                 Online.EnterSyncSettings(app);
                 app.Click("RunSyncService_BTN");
                 app.Answer(DialogResult.OK);
-                App.WaitFor(() => app.Ui(() => app.Get<PictureBox>("pictureBox1").Visible), 60);
-                App.WaitFor(() => app.Ui(() => !app.Get<PictureBox>("pictureBox1").Visible), 120);
+                WaitForATick(app, 120);
                 FailedTickErrors = app.Text("ErrorStatus_TXT");
 
                 Local.SaveAsLocalServer(app);
-                App.WaitFor(() => app.Ui(() => app.Get<PictureBox>("pictureBox1").Visible), 60);
-                App.WaitFor(() => app.Ui(() => !app.Get<PictureBox>("pictureBox1").Visible), 1200);
+                WaitForATick(app, 1200);
                 app.Click("StopSyncService_BTN");
                 app.Answer(DialogResult.OK);
             }
+        }
+
+        /// <summary>Waits for the service's next tick to start, then for it to end.</summary>
+        internal static void WaitForATick(App app, int seconds)
+        {
+            App.WaitFor(() => app.Ui(() => app.Get<PictureBox>("pictureBox1").Visible), 60);
+            App.WaitFor(() => app.Ui(() => !app.Get<PictureBox>("pictureBox1").Visible), seconds);
         }
 
         string Insert(string table, string key, string tag) =>
@@ -169,8 +174,7 @@ namespace MibeRio.Tests
                 Properties.Settings.Default["SshHostKeyFingerprint"] = Online.OtherHostKey;
                 app.Click("RunSyncService_BTN");
                 app.Answer(DialogResult.OK);
-                App.WaitFor(() => app.Ui(() => app.Get<PictureBox>("pictureBox1").Visible), 60);
-                App.WaitFor(() => app.Ui(() => !app.Get<PictureBox>("pictureBox1").Visible), 600);
+                SyncTick.WaitForATick(app, 600);
                 app.Click("StopSyncService_BTN");
                 app.Answer(DialogResult.OK);
             }
