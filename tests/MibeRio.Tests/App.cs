@@ -51,6 +51,17 @@ namespace MibeRio.Tests
             Ui(() => { });
         }
 
+        /// <summary>
+        /// Sets the program's user settings back to their defaults. Under Mono, Reset saves only the
+        /// values read since the settings were last loaded, so one is read first; else the saved
+        /// file of an earlier test or run would stay.
+        /// </summary>
+        public static void ResetSettings()
+        {
+            _ = Properties.Settings.Default.ServerPath;
+            Properties.Settings.Default.Reset();
+        }
+
         public static T WaitFor<T>(Func<T> value, int seconds)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);

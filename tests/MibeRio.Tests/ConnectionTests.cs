@@ -9,7 +9,7 @@ namespace MibeRio.Tests
         [Fact]
         public void TestConnectionReachesMySqlThroughTheTunnelAndReportsSshErrors()
         {
-            Properties.Settings.Default.Reset();
+            App.ResetSettings();
             File.Delete("log.txt");
             using (var app = new App().Restore())
             {

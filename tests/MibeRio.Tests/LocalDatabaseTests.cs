@@ -20,7 +20,7 @@ namespace MibeRio.Tests
         [Fact]
         public void SavedLocalServerFillsTheSyncBoxesFromTheDatabase()
         {
-            Properties.Settings.Default.Reset();
+            App.ResetSettings();
             Local.Exec("UPDATE Settings_TB SET " + string.Join(", ", SyncColumns.Split(',').Select((c, i) => c.Trim() + " = 'db" + i + "'")) + " WHERE id = '1'");
             using (var app = new App().Restore())
                 Local.SaveAsLocalServer(app);
@@ -36,7 +36,7 @@ namespace MibeRio.Tests
         [Fact]
         public void SavingTheSyncSettingsWritesTheTwelveBoxesOnlyAfterAYes()
         {
-            Properties.Settings.Default.Reset();
+            App.ResetSettings();
             using (var app = new App().Restore())
             {
                 Local.SaveAsLocalServer(app);
@@ -62,7 +62,7 @@ namespace MibeRio.Tests
         [Fact]
         public void ResyncAllTablesClearsBothFlagsInEveryTableOnlyAfterAYes()
         {
-            Properties.Settings.Default.Reset();
+            App.ResetSettings();
             var keys = Local.SyncedTables.ToDictionary(t => t, t => Local.Query("SELECT * FROM " + t + " WHERE 1 = 0").Columns[0].ColumnName);
             foreach (string table in Local.SyncedTables)
             {

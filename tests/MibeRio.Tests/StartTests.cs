@@ -8,7 +8,7 @@ namespace MibeRio.Tests
         [Fact]
         public void StartsWithItsResourcesAndTheDesignerSyncDefaults()
         {
-            Properties.Settings.Default.Reset();
+            App.ResetSettings();
             using (var app = new App())
             {
                 Assert.NotNull(app.Ui(() => app.Form.Icon));

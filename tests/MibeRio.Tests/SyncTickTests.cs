@@ -30,7 +30,7 @@ namespace MibeRio.Tests
 
         public SyncTick()
         {
-            Properties.Settings.Default.Reset();
+            App.ResetSettings();
             foreach (string table in Local.SyncedTables)
             {
                 string[] columns = Local.Query("SELECT * FROM " + table + " WHERE 1 = 0").Columns.Cast<DataColumn>()
@@ -165,7 +165,7 @@ namespace MibeRio.Tests
         [Fact]
         public void NoRowGoesToAnSshServerWhoseHostKeyIsNotThePinnedOne()
         {
-            Properties.Settings.Default.Reset();
+            App.ResetSettings();
             tick.Seed("productsGroup_TB", "k1", 0, 0);
             using (var app = new App().Restore())
             {

@@ -9,7 +9,7 @@ namespace MibeRio.Tests
         [Fact]
         public void StartsInTheTrayAndTheTrayIconRestoresIt()
         {
-            Properties.Settings.Default.Reset();
+            App.ResetSettings();
             using (var app = new App())
             {
                 // Under Mono the hidden window gets one more Resize, as Normal, which hides the
@@ -39,7 +39,7 @@ namespace MibeRio.Tests
         [Fact]
         public void OnlyTheCodeUnlocksTheSyncSettings()
         {
-            Properties.Settings.Default.Reset();
+            App.ResetSettings();
             using (var app = new App().Restore())
             {
                 foreach (string wrong in new[] { "safsafasf", "", "CNNC" })
@@ -57,7 +57,7 @@ namespace MibeRio.Tests
         [Fact]
         public void ClosingWaitsOnlyWhileARowIsInProgress()
         {
-            Properties.Settings.Default.Reset();
+            App.ResetSettings();
             using (var app = new App().Restore())
             {
                 app.Close();
@@ -77,7 +77,7 @@ namespace MibeRio.Tests
         [Fact]
         public void RunAndStopSaveTheSyncServiceSetting()
         {
-            Properties.Settings.Default.Reset();
+            App.ResetSettings();
             using (var app = new App().Restore())
             {
                 app.Click("RunSyncService_BTN");
