@@ -64,11 +64,10 @@ namespace MibeRio
                 // nothing is sent for this row.
                 if (attempt >= maxRetries)
                 {
-                    string tempText = "No internet connection   ---   " + DateTime.Now.ToString() + "\n";
                     // The path is relative, so log.txt is resolved against the process's current
                     // directory. The file gets "\n" while the on-screen box gets
                     // Environment.NewLine.
-                    File.AppendAllText("log.txt", tempText);
+                    File.AppendAllText("log.txt", "No internet connection   ---   " + DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
                     pictureBox2.Visible = false;
                     return;
@@ -171,8 +170,7 @@ namespace MibeRio
                 {
                     // Only ex.Message is shown and logged, not the exception type or stack.
                     CurentStatus_TXT.Text = "Online server connection error: " + ex.Message;
-                    string tempText = "Online server connection error: " + ex.Message + "   ---   " + DateTime.Now.ToString() + "\n";
-                    File.AppendAllText("log.txt", tempText);
+                    File.AppendAllText("log.txt", "Online server connection error: " + ex.Message + "   ---   " + DateTime.Now.ToString() + "\n");
                 }
             }
 
@@ -227,8 +225,7 @@ namespace MibeRio
                 attempt++;
                 if (attempt >= maxRetries)
                 {
-                    string tempText = "No internet connection   ---   " + DateTime.Now.ToString() + "\n";
-                    File.AppendAllText("log.txt", tempText);
+                    File.AppendAllText("log.txt", "No internet connection   ---   " + DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
                     pictureBox2.Visible = false;
                     return;
@@ -312,8 +309,7 @@ namespace MibeRio
                 catch (Exception ex)
                 {
                     CurentStatus_TXT.Text = "Online server connection error: " + ex.Message;
-                    string tempText = "Online server connection error: " + ex.Message + "   ---   " + DateTime.Now.ToString() + "\n";
-                    File.AppendAllText("log.txt", tempText);
+                    File.AppendAllText("log.txt", "Online server connection error: " + ex.Message + "   ---   " + DateTime.Now.ToString() + "\n");
                 }
             }
 
@@ -364,8 +360,7 @@ namespace MibeRio
                 attempt++;
                 if (attempt >= maxRetries)
                 {
-                    string tempText = "No internet connection   ---   " + DateTime.Now.ToString() + "\n";
-                    File.AppendAllText("log.txt", tempText);
+                    File.AppendAllText("log.txt", "No internet connection   ---   " + DateTime.Now.ToString() + "\n");
                     ErrorStatus_TXT.AppendText("No internet connection   ---   " + DateTime.Now.ToString() + Environment.NewLine);
                     pictureBox2.Visible = false;
                     return;
@@ -464,8 +459,7 @@ namespace MibeRio
                 catch (Exception ex)
                 {
                     CurentStatus_TXT.Text = "Online server connection error: " + ex.Message;
-                    string tempText = "Online server connection error: " + ex.Message + "   ---   " + DateTime.Now.ToString() + "\n";
-                    File.AppendAllText("log.txt", tempText);
+                    File.AppendAllText("log.txt", "Online server connection error: " + ex.Message + "   ---   " + DateTime.Now.ToString() + "\n");
                 }
             }
 

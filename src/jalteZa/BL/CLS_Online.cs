@@ -172,7 +172,7 @@ namespace jalteZa.BL
 
                         using (MySqlCommand cmd = new MySqlCommand(query, conn))
                         {
-                            int rowsAffected = await cmd.ExecuteNonQueryAsync();
+                            await cmd.ExecuteNonQueryAsync();
                             await Task.Run(() => portForward.Stop());
                             await Task.Run(() => client.Disconnect());
                             return "ok";
