@@ -79,14 +79,14 @@ namespace MibeRio
         {
             try
             {
-                string[] urls = Properties.Settings.Default.PingHosts.Split(',');
+                string[] hosts = Properties.Settings.Default.PingHosts.Split(',');
                 Random rnd = new Random();
-                string googleIP = urls[rnd.Next(urls.Length)];
+                string host = hosts[rnd.Next(hosts.Length)];
 
                 System.Net.NetworkInformation.PingReply reply;
                 using (var ping = new System.Net.NetworkInformation.Ping())
                 {
-                    reply = ping.Send(googleIP);
+                    reply = ping.Send(host);
                 }
 
                 if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
