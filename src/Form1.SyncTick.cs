@@ -9,6 +9,12 @@ namespace MibeRio
 {
     public partial class Form1 : Form
     {
+        /// <summary>
+        /// True while a tick runs. pictureBox1.Visible cannot tell, since it reads false for every
+        /// control while the form is hidden in the tray.
+        /// </summary>
+        bool syncTickRunning = false;
+
         /*Online DataBase*/
         private async void timer1_Tick(object sender, EventArgs e)
         {
@@ -16,9 +22,10 @@ namespace MibeRio
             if (Properties.Settings.Default.SyncService == "yes")
             {
                 /*Test connection state*/
-                if (pictureBox1.Visible == false)
+                if (syncTickRunning == false)
                 {
                     //Success STATE
+                    syncTickRunning = true;
                     pictureBox1.Visible = true;
                     try
                     {
@@ -26,10 +33,10 @@ namespace MibeRio
                     //Check for connection first
                     await OnlineTestConnection();
 
-                    // pictureBox1 is the only guard against overlapping ticks. Every await below
+                    // syncTickRunning is the only guard against overlapping ticks. Every await below
                     // lets the form keep handling messages, so the timer goes on firing while this
-                    // tick is still running. Those later ticks return at once because pictureBox1
-                    // is already visible, and it is hidden again after the last table, or after a
+                    // tick is still running. Those later ticks return at once because syncTickRunning
+                    // is already set, and it is cleared again after the last table, or after a
                     // step of the tick throws, so that the next tick runs again. This
                     // method only reads internetStatus and never assigns it, so after the
                     // connection test its value holds for every pass. Even with nothing pending,
@@ -3882,6 +3889,7 @@ namespace MibeRio
 
                     //Success STATE
                     pictureBox1.Visible = false;
+                    syncTickRunning = false;
                 }
             }
         }

@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -181,6 +182,40 @@ namespace MibeRio.Tests
             Properties.Settings.Default.Reload();
             Assert.Equal(0, tick.OnlineRows("productsGroup_TB", "k1").Rows.Count);
             Assert.Equal("0 0", tick.Flags("productsGroup_TB", "k1"));
+        }
+
+        [Fact]
+        public void TicksOfTheProgramInTheTrayDoNotRunOverEachOther()
+        {
+            string[] tables = { "products_TB", "customers_TB", "accountantBoxesTransfer_TB" };
+            foreach (string table in tables)
+                tick.Seed(table, "t1", 0, 0);
+            App.ResetSettings();
+            using (var app = new App().Restore())
+            {
+                Local.SaveAsLocalServer(app);
+                Online.EnterSyncSettings(app);
+                app.Click("syncSettingsSave_BTN");
+                app.Answer(DialogResult.Yes);
+                app.Answer(DialogResult.OK);
+            }
+            using (var app = new App().Restore())
+            {
+                app.Click("RunSyncService_BTN");
+                app.Answer(DialogResult.OK);
+            }
+            // Started as the program starts, hidden in the tray; one tick takes at least 34.5 s.
+            File.Delete("log.txt");
+            using (var app = new App())
+            {
+                App.WaitFor(() => tables.All(t => tick.Flags(t, "t1") == "1 0"), 120);
+                Assert.Single(Regex.Matches(File.ReadAllText("log.txt"), "Connected to online server"));
+                Assert.All(tables, t => Assert.Equal(1, tick.OnlineRows(t, "t1").Rows.Count));
+                app.Restore();
+                app.Click("StopSyncService_BTN");
+                app.Answer(DialogResult.OK);
+                App.WaitFor(() => app.Ui(() => !app.Get<PictureBox>("pictureBox1").Visible), 120);
+            }
         }
 
         [Fact]
